@@ -6,7 +6,7 @@ namespace HardwareServiceExample
 
     using HardwareService.WCF.Contract;
 
-    using Utility;
+    using HardwareService.WCF.Utility;
 
     public class StandInService : IWCFHardwareService
     {

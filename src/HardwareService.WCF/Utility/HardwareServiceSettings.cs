@@ -1,4 +1,4 @@
-namespace Utility
+namespace HardwareService.WCF.Utility
 {
     public class HardwareServiceSettings
     {
